@@ -1,0 +1,21 @@
+using System;
+using Plugin.Extension.LogEventSinks;
+using Serilog;
+using Serilog.Configuration;
+using Serilog.Core;
+using Serilog.Events;
+
+namespace Plugin.Extension
+{
+    public static class LoggerSinkConfigurationExtensions
+    {
+        public static LoggerConfiguration IikoSink(
+            this LoggerSinkConfiguration loggerConfiguration,
+            IFormatProvider formatProvider = null)
+        {
+            // The sink is registered at Verbose, so every event the logger passes reaches IikoSink
+            // and the level mapping happens there.
+            return loggerConfiguration.Sink(new IikoSink(formatProvider), LogEventLevel.Verbose);
+        }
+    }
+}
