@@ -43,8 +43,9 @@ namespace Plugin.Extension.Tests
         public void OnlyErrorPassesTheException()
         {
             var exception = new InvalidOperationException();
-            Logger().Error(exception, "e");
-            Logger().Information(exception, "i");
+            var logger = Logger();
+            logger.Error(exception, "e");
+            logger.Information(exception, "i");
             Assert.Equal(new (string, string, Exception)[] { ("Error", "e", exception), ("Info", "i", null) }, _calls);
         }
 
