@@ -27,12 +27,12 @@ namespace Plugin.Extension.Tests
         }
 
         [Theory]
-        [InlineData(LogEventLevel.Verbose, "Warn")]
-        [InlineData(LogEventLevel.Debug, "Warn")]
+        [InlineData(LogEventLevel.Verbose, "Info")]
+        [InlineData(LogEventLevel.Debug, "Info")]
         [InlineData(LogEventLevel.Information, "Info")]
         [InlineData(LogEventLevel.Warning, "Warn")]
         [InlineData(LogEventLevel.Error, "Error")]
-        [InlineData(LogEventLevel.Fatal, "Warn")]
+        [InlineData(LogEventLevel.Fatal, "Error")]
         public void EachLevelReachesItsHostLevel(LogEventLevel level, string hostLevel)
         {
             Logger().Write(level, "m");
@@ -40,13 +40,14 @@ namespace Plugin.Extension.Tests
         }
 
         [Fact]
-        public void OnlyErrorPassesTheException()
+        public void ErrorAndFatalPassTheException()
         {
             var exception = new InvalidOperationException();
             var logger = Logger();
             logger.Error(exception, "e");
+            logger.Fatal(exception, "f");
             logger.Information(exception, "i");
-            Assert.Equal(new (string, string, Exception)[] { ("Error", "e", exception), ("Info", "i", null) }, _calls);
+            Assert.Equal(new (string, string, Exception)[] { ("Error", "e", exception), ("Error", "f", exception), ("Info", "i", null) }, _calls);
         }
 
         [Fact]

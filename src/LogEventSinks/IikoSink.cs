@@ -28,17 +28,17 @@ namespace Plugin.Extension.LogEventSinks
             // Rendering uses the provider given at configuration; null keeps Serilog's default
             // formatting.
             var message = logEvent.RenderMessage(_formatProvider);
-            // Only Error events are mapped to Error; an attached exception is passed along only
-            // for Error events.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // Error and Fatal events are mapped to Error, with an attached exception passed along;
+            // Information and below to Info, Warning to Warn.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
             }
-            else if (logEvent.Level == LogEventLevel.Information)
+            else if (logEvent.Level <= LogEventLevel.Information)
             {
                 PluginContext.Log.Info(message);
             }
